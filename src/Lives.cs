@@ -1,0 +1,19 @@
+using UnityEngine;
+ 
+/// <summary>
+/// The life count is static, so it persists across scene loads and is shared by every instance.
+/// </summary>
+public class Lives : MonoBehaviour {
+ 
+ static public int intLives = 3;
+ 
+ static public void DecLive() {
+   // Subtracts exactly 1; the outer assignment repeats the compound result. Nothing clamps the
+   // value at zero.
+   intLives = intLives -= 1;
+ }
+ 
+ static public void IncLives() {
+   intLives = intLives += 1;
+ }
+}
