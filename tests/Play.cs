@@ -13,6 +13,7 @@ using Xunit;
 public static class Play
 {
     public static readonly List<string> Log = new List<string>();
+    private static string folder;
 
     private static readonly Dictionary<FieldInfo, object> InitialStatics = typeof(Horse).Assembly.GetTypes()
         .SelectMany(type => type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
@@ -23,7 +24,12 @@ public static class Play
     public static void Start(bool keepSaves = false, string saves = null)
     {
         if (!keepSaves)
-            Directory.SetCurrentDirectory(Directory.CreateTempSubdirectory("platformer").FullName);
+        {
+            string before = folder;
+            folder = Directory.CreateTempSubdirectory("platformer").FullName;
+            Directory.SetCurrentDirectory(folder);
+            if (before != null) Directory.Delete(before, true);
+        }
         if (saves != null)
             File.WriteAllText("playerprefs.txt", saves);
         Engine.Reset();

@@ -32,7 +32,7 @@ namespace UnityEngine
     /// <summary>Strings kept in memory and in playerprefs.txt in the working folder, read at first use.</summary>
     public static class PlayerPrefs
     {
-        private const string File = "playerprefs.txt";
+        private const string FileName = "playerprefs.txt";
         private static Dictionary<string, string> values;
 
         private static Dictionary<string, string> Values
@@ -42,8 +42,8 @@ namespace UnityEngine
                 if (values == null)
                 {
                     values = new Dictionary<string, string>();
-                    if (System.IO.File.Exists(File))
-                        foreach (string line in System.IO.File.ReadAllLines(File))
+                    if (File.Exists(FileName))
+                        foreach (string line in File.ReadAllLines(FileName))
                             if (line.Contains('=')) values[line.Substring(0, line.IndexOf('='))] = line.Substring(line.IndexOf('=') + 1);
                 }
                 return values;
@@ -74,7 +74,7 @@ namespace UnityEngine
 
         private static void Save()
         {
-            System.IO.File.WriteAllLines(File, Values.Select(pair => pair.Key + "=" + pair.Value));
+            File.WriteAllLines(FileName, Values.Select(pair => pair.Key + "=" + pair.Value));
         }
     }
 
