@@ -53,18 +53,17 @@ public class DarkForestMenu : MonoBehaviour {
 	//Private variables...
 	private GUISkin skin;
 	/// <summary>
-	/// These sizes are read from Screen once, when the component is constructed. They are not
-	/// updated per frame, so a later resolution change keeps the old sizes. Example: at 800 px
-	/// wide, ButtonWidth is 100.
+	/// These sizes are read from Screen on each GUI pass, so they follow a resolution change.
+	/// Example: at 800 px wide, ButtonWidth is 100.
 	/// </summary>
-	private float ButtonWidth = Screen.width/8f;
-	private float ButtonHeight = Screen.height/5f;
+	private float ButtonWidth;
+	private float ButtonHeight;
 	/// <summary>
 	/// At 800 px wide, ButtonLevelWidth is about 102.6. Level buttons are drawn 102.6 wide by about
 	/// 112.8 high, because the height is width × 1.1. The screen height does not affect them.
 	/// </summary>
-	private float ButtonLevelWidth = Screen.width/7.8f;
-	private float ButtonLevelHeight = Screen.height/4.3f;
+	private float ButtonLevelWidth;
+	private float ButtonLevelHeight;
 	
 	/// <summary>
 	/// Music state is applied in Start, so it takes effect once per scene load, before any GUI is
@@ -100,6 +99,10 @@ public class DarkForestMenu : MonoBehaviour {
 		// GUI.skin is global IMGUI state, so it is set on every pass. Otherwise another script's
 		// skin could be in effect here.
 		GUI.skin = skin;
+		ButtonWidth = Screen.width/8f;
+		ButtonHeight = Screen.height/5f;
+		ButtonLevelWidth = Screen.width/7.8f;
+		ButtonLevelHeight = Screen.height/4.3f;
 		
 		//World Navigation Buttons
 		if(GUI.Button(new Rect(Screen.width*0.05f, Screen.height*0.40f, ButtonWidth, ButtonWidth),

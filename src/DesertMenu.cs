@@ -55,14 +55,13 @@ public class DesertMenu : MonoBehaviour
 	public GUIStyle btnLevel8x3;
 	private GUISkin skin;
 	/// <summary>
-	/// Field initializers read Screen size once when the component is created, so sizes do not
-	/// follow a later resolution change. Example: on 1600x900, ButtonWidth is 200 and
+	/// Sizes are read from Screen on each GUI pass, so they follow a resolution change. Example: on 1600x900, ButtonWidth is 200 and
 	/// ButtonLevelWidth is about 205.
 	/// </summary>
-	float ButtonWidth = Screen.width/8f;
-	float ButtonHeight = Screen.height/5f;
-	float ButtonLevelWidth = Screen.width/7.8f;
-	float ButtonLevelHeight = Screen.height/4.3f;
+	float ButtonWidth;
+	float ButtonHeight;
+	float ButtonLevelWidth;
+	float ButtonLevelHeight;
 	
 	void Start () 
 	{
@@ -96,6 +95,10 @@ public class DesertMenu : MonoBehaviour
 	void Buttons()
 	{
 		GUI.skin = skin;
+		ButtonWidth = Screen.width/8f;
+		ButtonHeight = Screen.height/5f;
+		ButtonLevelWidth = Screen.width/7.8f;
+		ButtonLevelHeight = Screen.height/4.3f;
 
 		// Navigation buttons are square: both width and height use ButtonWidth, and ButtonHeight
 		// is not read.

@@ -103,8 +103,8 @@ public class EnemyDestroy : MonoBehaviour
 				Destroy(gameObject,0.05f);			
 			}
 			
-			// Shield kills on any contact, independent of the height check above.
-			if(Horse.blnShieldActive == true)
+			// Shield kills on any other contact.
+			else if(Horse.blnShieldActive == true)
 			{
 				GameObject explosion = (GameObject)Instantiate(Resources.Load("EnemyKillRed")); 	
 				explosion.transform.position = new Vector3(transform.position.x,transform.position.y,transform.position.z);

@@ -50,6 +50,7 @@ public class FireHorse : MonoBehaviour
 		
 		if (Input.touchCount > 0 )
 		{		
+			blnshootPress = false;
 			foreach(Touch touch in Input.touches)
 			{
 				
@@ -68,8 +69,8 @@ public class FireHorse : MonoBehaviour
 				}
 			}
 			
-			// The flag persists after touches end, but this check runs only while at least one
-			// touch is present.
+			// The flag is cleared before each look at the touches, so a finger that slides out of
+			// the area fires no more.
 			if(blnshootPress==true)
 			{
 				if(Score.intAmmo > 0)

@@ -282,8 +282,8 @@ public class Horse : MonoBehaviour {
 			{
 
 				// Forward and backward latch on TouchPhase.Began and release on Ended, but only
-				// while the touch is inside the button rect. A finger that slides off before
-				// lifting leaves the latch set.
+				// while the touch is inside the button rect. A finger that slides off every button
+				// releases both.
 				if (rectMoveForward.Contains(touch.position)) 
 				{ 
 
@@ -320,6 +320,12 @@ public class Horse : MonoBehaviour {
 						
 					}
 					
+				}
+
+				if(touch.phase == TouchPhase.Moved && !rectMoveForward.Contains(touch.position) && !rectMoveBackward.Contains(touch.position) && !rectJump.Contains(touch.position))
+				{
+					blnfrwdPress = false;
+					blnbkwdPress = false;
 				}
 
 				if (rectJump.Contains(touch.position)) 
@@ -390,7 +396,7 @@ public class Horse : MonoBehaviour {
 					// JUMP
 					rigidbody2D.AddForce(new Vector2(0, 750));
 					
-					AudioJump.Play();
+					if(SettingsMenu.blnSoundOn) AudioJump.Play();
 					
 					// JUMP 
 					
@@ -428,7 +434,7 @@ public class Horse : MonoBehaviour {
 			
 			rigidbody2D.AddForce(new Vector2(0, 750));
 			
-			AudioJump.Play();
+			if(SettingsMenu.blnSoundOn) AudioJump.Play();
 
 			}
 			
@@ -905,12 +911,12 @@ public class Horse : MonoBehaviour {
 		}
 
 		// The band from -4.5 to -5.5 is where the player has just dropped below the playfield. The
-		// fall sound is requested on each OnGUI call while y is inside it.
+		// fall sound starts there unless it is already playing.
 		if(this.transform.position.y < -4.5f) {
 
 			if(this.transform.position.y > -5.5f) {
 
-				if(SettingsMenu.blnSoundOn) {
+				if(SettingsMenu.blnSoundOn && !AudioFall.isPlaying) {
 
 					AudioFall.Play();
 

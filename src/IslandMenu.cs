@@ -12,13 +12,12 @@ public class IslandMenu : MonoBehaviour
     public GUIStyle btnLevel7Locked, btnLevel7x0, btnLevel7x1, btnLevel7x2, btnLevel7x3, btnLevel8Locked, btnLevel8x0, btnLevel8x1, btnLevel8x2, btnLevel8x3;
     private GUISkin skin;
     /// <summary>
-    /// These sizes are computed once when the component is created, so a later resolution change
-    /// does not resize the buttons.
+    /// These sizes are computed on each GUI pass, so they follow a resolution change.
     /// </summary>
-    private float ButtonWidth=Screen.width/8f;
-    private float ButtonHeight=Screen.height/5f;
-    private float ButtonLevelWidth=Screen.width/7.8f;
-    private float ButtonLevelHeight=Screen.height/4.3f;
+    private float ButtonWidth;
+    private float ButtonHeight;
+    private float ButtonLevelWidth;
+    private float ButtonLevelHeight;
 
     void Start()
         {
@@ -47,6 +46,10 @@ public class IslandMenu : MonoBehaviour
     void Buttons()
         {
         GUI.skin = skin;
+        ButtonWidth = Screen.width/8f;
+        ButtonHeight = Screen.height/5f;
+        ButtonLevelWidth = Screen.width/7.8f;
+        ButtonLevelHeight = Screen.height/4.3f;
         
         // The navigation buttons use ButtonWidth for both sides, so they are square.
         if ( GUI.Button (new Rect (Screen.width*0.85f,Screen.height*0.4f,ButtonWidth,ButtonWidth), string.Empty ,btnNext))

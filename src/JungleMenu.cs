@@ -56,18 +56,17 @@ public class JungleMenu : MonoBehaviour {
  GUISkin skin;
  
  /// <summary>
- /// These sizes are read from Screen once, when the component is created, so a later resolution
- /// change does not resize the buttons.
+ /// These sizes are read from Screen on each GUI pass, so they follow a resolution change.
  /// </summary>
- float ButtonWidth = Screen.width / 8f;
- float ButtonHeight = Screen.height / 5f;
+ float ButtonWidth;
+ float ButtonHeight;
  
  /// <summary>
  /// Level buttons are drawn ButtonLevelWidth wide and 1.1 times that tall; ButtonLevelHeight is not
  /// used by the draw calls here.
  /// </summary>
- float ButtonLevelWidth = Screen.width / 7.8f;
- float ButtonLevelHeight = Screen.height / 4.3f;
+ float ButtonLevelWidth;
+ float ButtonLevelHeight;
  
  // Use this for initialization
  void Start () {
@@ -104,6 +103,10 @@ public class JungleMenu : MonoBehaviour {
    // The skin is applied on each pass because GUI.skin is global state that other scripts may
    // change.
    GUI.skin = skin;
+   ButtonWidth = Screen.width / 8f;
+   ButtonHeight = Screen.height / 5f;
+   ButtonLevelWidth = Screen.width / 7.8f;
+   ButtonLevelHeight = Screen.height / 4.3f;
       
    // Buttons for the Next Level Scene
    if (GUI.Button(new Rect(Screen.width * 0.85f, Screen.height * 0.4f, ButtonWidth, ButtonWidth),"",btnNext)) {

@@ -11,11 +11,18 @@ public class MainMenu : MonoBehaviour {
  
  public int intSettings;
  
+ // The music object kept from the first visit; a later visit drops the scene's own copy.
+ static GameObject objMenuMusic;
+ 
  // Use this for initialization
  void Start () {
      skin = Resources.Load("ButtonSkin") as GUISkin;
      // Prefs are initialised here, before any world menu reads level status or horseshoes.
      Data.InitPlayerPrefs();
+     foreach (GameObject obj in FindObjectsOfType(typeof(GameObject)))
+     {
+       if (objMenuMusic != null && obj != objMenuMusic && obj.name == "MenuMusic") DestroyImmediate(obj);
+     }
      
      //Check if the Music is ON if it is play the menu music
      if (SettingsMenu.blnMusicOn == false)
@@ -29,6 +36,7 @@ public class MainMenu : MonoBehaviour {
      // Keeps the music object alive across scene loads so the track does not restart in every
      // menu.
      DontDestroyOnLoad(GameObject.Find("MenuMusic"));
+     objMenuMusic = GameObject.Find("MenuMusic");
  }
  
  // Update is called once per frame

@@ -14,10 +14,9 @@ public class SettingsMenu : MonoBehaviour {
 
     public int intNextLevel;
     /// <summary>
-    /// Evaluated when the component is created, so a later change of screen width does not resize
-    /// the buttons.
+    /// Set on each GUI pass, so the buttons follow a change of screen width.
     /// </summary>
-    float ButtonWidth = Screen.width / 8f;
+    float ButtonWidth;
 
     // Use this for initialization
     void Start()
@@ -61,6 +60,7 @@ public class SettingsMenu : MonoBehaviour {
     void Buttons()
     {
         GUI.skin = skin;
+        ButtonWidth = Screen.width / 8f;
 
         // Each toggle draws one button whose style shows the current state; a click flips the
         // static flag read by other scripts.

@@ -55,18 +55,18 @@ public class SnowMenu : MonoBehaviour
 	GUISkin skin;
 	
 	/// <summary>
-	/// Field initializers run once when the component is created, so these sizes do not follow
-	/// later resolution or orientation changes. Example: a 1280-wide screen gives 160 px.
+	/// These sizes are set from Screen on each GUI pass, so they follow resolution and orientation
+	/// changes. Example: a 1280-wide screen gives 160 px.
 	/// </summary>
-	float ButtonWidth = Screen.width / 8f;
-	float ButtonHeight = Screen.height / 5f;
+	float ButtonWidth;
+	float ButtonHeight;
 	
 	/// <summary>
 	/// Example: a 1280-wide screen gives about 164 px. Level buttons are 1.1 times as tall, about
 	/// 181 px.
 	/// </summary>
-	float ButtonLevelWidth = (Screen.width / 7.8f);
-	float ButtonLevelHeight = Screen.height / 4.3f;
+	float ButtonLevelWidth;
+	float ButtonLevelHeight;
 	
 	
 	
@@ -107,6 +107,10 @@ public class SnowMenu : MonoBehaviour
 	{
 		// GUI.skin holds only for the current OnGUI pass, so it is set again on every call.
 		GUI.skin = skin;
+		ButtonWidth = Screen.width / 8f;
+		ButtonHeight = Screen.height / 5f;
+		ButtonLevelWidth = (Screen.width / 7.8f);
+		ButtonLevelHeight = Screen.height / 4.3f;
 		
 		// NEXT MENU BUTTON
 		if ( GUI.Button ( new Rect ( Screen.width * 0.85f, Screen.height * 0.4f, ButtonWidth, ButtonWidth ), string.Empty, btnNext ) == true )

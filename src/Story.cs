@@ -6,7 +6,7 @@ using UnityEngine;
 public class Story : MonoBehaviour 
 {
 	
-	float ButtonSize = Screen.width / 7f;
+	float ButtonSize;
 	
 	public GUIStyle btnNext;
 	public GUIStyle imgStory;
@@ -25,6 +25,7 @@ public class Story : MonoBehaviour
 	void Button ()
 	{
 		GUI.skin = skin;
+		ButtonSize = Screen.width / 7f;
 		
 		if ( GUI.Button ( new Rect ( (Screen.width * 0.76f), (Screen.height * 0.6f), ButtonSize, ButtonSize ), string.Empty, btnNext ) == true )
 		{

@@ -148,9 +148,15 @@ public class LevelTests
         Play.Start();
         Play.EnterLevel(1, 1);
         Play.RunTo(4);
+        Score.intAmmo = 3;
         Engine.Touch(770, 50, TouchPhase.Began);
         Play.Frames(1);
         Assert.NotNull(Play.Find("HorseAmmo(Clone)"));
+        Engine.Touch(500, 50, TouchPhase.Moved);
+        Play.Frames(1);
+        Engine.Touch(500, 50, TouchPhase.Moved);
+        Play.Frames(1);
+        Assert.Equal("2", Play.Count(0.82f));
     }
 
     [Fact]

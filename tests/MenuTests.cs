@@ -19,6 +19,7 @@ public class MenuTests
         Assert.Equal("JungleMenu", Engine.sceneName);
         Assert.True(MusicPlaying);
         Play.Click("btnHome");
+        Assert.Single(Engine.objects, o => o.name == "MenuMusic");
         Play.Click("btnSettings");
         Assert.Equal("SettingsMenu", Engine.sceneName);
         Assert.True(MusicPlaying);
@@ -56,6 +57,9 @@ public class MenuTests
         Play.Start(saves: "TWLevels=11" + new string('0', 37) + "1\nTWHorseshoes=23" + new string('0', 37) + "1\n");
         Play.Click("btnPlay");
         Assert.True(Play.Drawn("btnLevel1x2") && Play.Drawn("btnLevel2x3"));
+        Screen.width = 1920;
+        Play.Frames(1);
+        Assert.Equal(1920 / 7.8f, Play.Control("btnLevel1x2").rect.width);
         for (int level = 3; level <= 8; level++)
             Assert.True(Play.Drawn("btnLevel" + level + "Locked"));
         Play.Click("btnLevel3Locked");
@@ -84,6 +88,9 @@ public class MenuTests
         Play.Click("btnLevel1x0");
         Assert.Equal("Story01", Engine.sceneName);
         Assert.True(Play.Drawn("imgStory"));
+        Screen.width = 1920;
+        Play.Frames(1);
+        Assert.Equal(1920 / 7f, Play.Control("btnNext").rect.width);
         Play.Click("btnNext");
         Assert.Equal("Jungle01", Engine.sceneName);
     }

@@ -1,6 +1,7 @@
 // Stand-in for Unity's object model: Object, GameObject, Transform, the components and coroutines.
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -22,6 +23,16 @@ namespace UnityEngine
         public static void Destroy(Object obj, float t = 0)
         {
             Engine.Destroy((GameObject)obj, t);
+        }
+
+        public static void DestroyImmediate(Object obj)
+        {
+            Engine.Remove((GameObject)obj);
+        }
+
+        public static Object[] FindObjectsOfType(System.Type type)
+        {
+            return Engine.objects.Cast<Object>().Concat(Engine.objects.SelectMany(o => o.components)).Where(type.IsInstanceOfType).ToArray();
         }
 
         public static void DontDestroyOnLoad(Object target)
