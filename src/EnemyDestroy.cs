@@ -37,7 +37,7 @@ public class EnemyDestroy : MonoBehaviour
 		
 		if (coll.gameObject.tag == "Horse") 
 		{
-			Horse fse = objHorse.GetComponent<Horse>();
+			Horse horse = objHorse.GetComponent<Horse>();
 
 			// Per-tag height above the enemy's origin the horse must exceed to count as a stomp;
 			// unknown tags use 10, making a stomp practically impossible.
@@ -93,7 +93,7 @@ public class EnemyDestroy : MonoBehaviour
 			}
 			
 			// Example: a Turtle at y = 1 is stomped when the horse's fltPositionY is above 1.4.
-			if(fse.fltPositionY > transform.position.y+fltDelta)
+			if(horse.fltPositionY > transform.position.y+fltDelta)
 			{
 				Player.blnJumpEnemy = true; 
 				
@@ -116,7 +116,7 @@ public class EnemyDestroy : MonoBehaviour
 			
 			// The 0.05 gap below the stomp threshold means a horse inside that band neither stomps
 			// nor is hurt.
-			if(fse.fltPositionY < transform.position.y+fltDelta -0.05f && Horse.blnShieldActive == false) 
+			if(horse.fltPositionY < transform.position.y+fltDelta -0.05f && Horse.blnShieldActive == false) 
 				Horse.blnHitByEnemy=true;	
 		}			
 	}	

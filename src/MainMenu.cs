@@ -50,16 +50,16 @@ public class MainMenu : MonoBehaviour {
  
  void PlayButton() 
  {
-   float tmpListWidth = Screen.width / 4.8f;
+   float ButtonWidth = Screen.width / 4.8f;
    
    GUI.skin = skin;
    
    // Height is 0.65 of the width; for example an 960 pixel wide screen gives a 200 by 130 button.
-   if( GUI.Button(new Rect(Screen.width * 0.395f, Screen.height * 0.69f, tmpListWidth, tmpListWidth * 0.65f),"",btnPlay))
+   if( GUI.Button(new Rect(Screen.width * 0.395f, Screen.height * 0.69f, ButtonWidth, ButtonWidth * 0.65f),"",btnPlay))
    {
      Application.LoadLevel("JungleMenu");
    }
-   if( GUI.Button(new Rect(Screen.width * 0.87f, Screen.height * 0.8f, tmpListWidth/2.4f, tmpListWidth/2.4f),"",btnSettings))
+   if( GUI.Button(new Rect(Screen.width * 0.87f, Screen.height * 0.8f, ButtonWidth/2.4f, ButtonWidth/2.4f),"",btnSettings))
    {
      // Loads a scene by its build index, taken from the inspector, not by name.
      Application.LoadLevel(intSettings);

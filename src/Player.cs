@@ -138,8 +138,8 @@ public class Player : MonoBehaviour
     }
 
     /// <summary>
-    /// Touch zones: rect2 is the left 13.3% of the width (back), rect1 starts at 14% and spans
-    /// 16.7% (forward), rect3 starts at 86% and spans about 14.3% (jump). All cover the half of the
+    /// Touch zones: the back zone is the left 13.3% of the width, the forward zone starts at 14% and
+    /// spans 16.7%, and the jump zone starts at 86% and spans about 14.3%. All cover the half of the
     /// screen nearest y = 0, which is the bottom in touch coordinates.
     /// </summary>
     public void HorseMoveButtons()
@@ -149,17 +149,16 @@ public class Player : MonoBehaviour
         float rightBtnWidth = Screen.width / 7f;
         float btnHeight = Screen.height / 2f;
 
-        Rect rect1 = new Rect(Screen.width * 0.14f, Screen.height * 0f, midBtnWidth, btnHeight);
-        Rect rect2 = new Rect(Screen.width * 0f, Screen.height * 0f, btnWidth, btnHeight);
-        Rect rect3 = new Rect(Screen.width * 0.86f, Screen.height * 0f, rightBtnWidth, btnHeight);
+        Rect rectMoveForward = new Rect(Screen.width * 0.14f, Screen.height * 0f, midBtnWidth, btnHeight);
+        Rect rectMoveBackward = new Rect(Screen.width * 0f, Screen.height * 0f, btnWidth, btnHeight);
+        Rect rectJump = new Rect(Screen.width * 0.86f, Screen.height * 0f, rightBtnWidth, btnHeight);
 
         // With no touches this block is skipped, so the keyboard result from HandleInput stands.
         if (Input.touchCount > 0)
         {
-            Touch[] myTouches = Input.touches;
-            foreach (Touch touch in myTouches)
+            foreach (Touch touch in Input.touches)
             {
-                if (rect1.Contains(touch.position))
+                if (rectMoveForward.Contains(touch.position))
                 {
                     if (touch.phase == TouchPhase.Began)
                     {
@@ -171,7 +170,7 @@ public class Player : MonoBehaviour
                         blnfrwdPress = false;
                     }
                 }
-                if (rect2.Contains(touch.position))
+                if (rectMoveBackward.Contains(touch.position))
                 {
                     if (touch.phase == TouchPhase.Began)
                     {
@@ -188,24 +187,24 @@ public class Player : MonoBehaviour
                 // sliding off every zone releases both.
                 if (touch.phase == TouchPhase.Moved)
                 {
-                    if (rect2.Contains(touch.position))
+                    if (rectMoveBackward.Contains(touch.position))
                     {
                         blnfrwdPress = false;
                         blnbkwdPress = true;
                     }
-                    if (rect1.Contains(touch.position))
+                    if (rectMoveForward.Contains(touch.position))
                     {
                         blnbkwdPress = false;
                         blnfrwdPress = true;
                     }
-                    if (!rect2.Contains(touch.position) && !rect1.Contains(touch.position) && !rect3.Contains(touch.position))
+                    if (!rectMoveBackward.Contains(touch.position) && !rectMoveForward.Contains(touch.position) && !rectJump.Contains(touch.position))
                     {
                         blnbkwdPress = false;
                         blnfrwdPress = false;
                     }
                 }
                
-                if (rect3.Contains(touch.position))
+                if (rectJump.Contains(touch.position))
                   
                 {
                  
