@@ -92,13 +92,11 @@ public class FireHorse : MonoBehaviour
 		// Ammo spawns at the horse's current position with no rotation.
 		Vector3 pos = new Vector3(transform.position.x, transform.position.y,transform.position.z);      
 		Instantiate(horseammo,pos, Quaternion.identity);	
-		HorseAmmo ss = horseammo.GetComponent<HorseAmmo>();		
 	}	
 	
 	void ShootButton()
 	{
 		float ButtonWidth = Screen.width/11f;
-		float ButtonHeight = Screen.height/6.9f;
 		
 		GUI.skin = skin;
 		// Drawn only as a visual; its click result is not used, firing is handled by the touch

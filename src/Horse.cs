@@ -102,7 +102,7 @@ public class Horse : MonoBehaviour {
 	
 	void Init_Variables () {
 	
-		anim = GetComponent("Animator") as Animator;
+		anim = GetComponent<Animator>();
 	
 		// The starting x scale is kept as the facing-right magnitude for HorseFace.
 		fltHorizontalMovement = transform.localScale.x;
@@ -468,9 +468,6 @@ public class Horse : MonoBehaviour {
 		RaycastHit2D hitCenter = Physics2D.Raycast (center, -Vector2.up, 0.15f);
 		RaycastHit2D hitLeft = Physics2D.Raycast (left, -Vector2.up, 0.15f);
 		RaycastHit2D hitRight = Physics2D.Raycast (right, -Vector2.up, 0.15f);
-		// The upward rays and their hits are computed but never read.
-		RaycastHit2D hitRightUp = Physics2D.Raycast (rightUp, Vector2.up, 0.5f);
-		RaycastHit2D hitLeftUp = Physics2D.Raycast (leftUp, Vector2.up, 0.5f);
 
 		Debug.DrawRay(center, -Vector2.up, Color.red);
 		Debug.DrawRay(left, -Vector2.up, Color.red);
@@ -619,12 +616,6 @@ public class Horse : MonoBehaviour {
 	void DisplayHorseshoes() {
 		
 		float fltImgWidth = Screen.width/4.8f;
-		float fltImgHeight = Screen.height/8.5f;
-		
-		GUIStyle lblHorseshoe = new GUIStyle();
-		lblHorseshoe.fontSize = 20;
-		lblHorseshoe.normal.textColor = Color.white;
-		
 		// Only counts 0 to 3 have an image, so any other value shows no horseshoe box.
 		if(Score.intHorseshoe == 0) {
 			
@@ -649,12 +640,6 @@ public class Horse : MonoBehaviour {
 	void DisplayLives() {
 		
 		float fltImgWidth = Screen.width/5.3f;
-		float fltImgHeight = Screen.height/8.5f;
-		
-		GUIStyle lblHorseshoe = new GUIStyle();
-		lblHorseshoe.fontSize = 20;
-		lblHorseshoe.normal.textColor = Color.white;
-
 		// Extra lives above 3 are dropped, because only images for 0 to 3 exist. Values outside 0
 		// to 3 draw nothing.
 		if(Lives.intLives > 3) {
@@ -778,12 +763,9 @@ public class Horse : MonoBehaviour {
 	void PausePlay() {
 
 		float fltImgPlayWidth = Screen.width/16.0f;
-		float fltImgPlayHeight = Screen.height/10.0f;
 
 		float fltImgWidth = Screen.width/8.85f;
-		float fltImgHeight = Screen.height/5.0f;
 		float fltLblWidth = Screen.width/1.5f;
-		float fltLblHeight = Screen.height/4.0f;
 
 		GUI.skin = skin;
 		
@@ -1090,7 +1072,6 @@ public class Horse : MonoBehaviour {
 	void MovePlayer() {
 
 		float fltBtnMovesWidth = Screen.width/11.0f;
-		float fltBtnMovesHeight = Screen.height/6.9f;
 
 		GUI.skin = skin;
 

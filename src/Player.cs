@@ -24,7 +24,7 @@ public class Player : MonoBehaviour
     { 
 	  // Orientation is read from the sign of the x scale, so a prefab placed with negative x scale
 	  // starts facing left.
-	  anim = GetComponent("Animator") as Animator;
+	  anim = GetComponent<Animator>();
       _controller = GetComponent<CharacterController2D>();
 	   //initial orientation
       _isFacingRight = transform.localScale.x > 0;
