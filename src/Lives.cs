@@ -8,12 +8,11 @@ public class Lives : MonoBehaviour {
  static public int intLives = 3;
  
  static public void DecLive() {
-   // Subtracts exactly 1; the outer assignment repeats the compound result. Nothing clamps the
-   // value at zero.
-   intLives = intLives -= 1;
+   // Nothing clamps the value at zero.
+   intLives -= 1;
  }
  
  static public void IncLives() {
-   intLives = intLives += 1;
+   intLives += 1;
  }
 }

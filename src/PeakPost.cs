@@ -14,7 +14,7 @@ public class PeakPost : MonoBehaviour {
  
  // Use this for initialization
  void Start () {
-   // Both speeds are entered as positive values; the down speed is negated here and on line 637.
+   // Both speeds are entered as positive values; the down speed is negated here and again at the upper limit.
    fltSpeed = fltSpeedDown * -1;
  }
  
