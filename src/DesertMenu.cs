@@ -55,7 +55,8 @@ public class DesertMenu : MonoBehaviour
 	public GUIStyle btnLevel8x3;
 	private GUISkin skin;
 	/// <summary>
-	/// Sizes are read from Screen on each GUI pass, so they follow a resolution change. Example: on 1600x900, ButtonWidth is 200 and
+	/// Sizes are read from Screen on each GUI pass, so they follow a resolution change. Example: on
+	/// 1600x900, ButtonWidth is 200 and
 	/// ButtonLevelWidth is about 205.
 	/// </summary>
 	float ButtonWidth;

@@ -14,7 +14,8 @@ public class PeakPost : MonoBehaviour {
  
  // Use this for initialization
  void Start () {
-   // Both speeds are entered as positive values; the down speed is negated here and again at the upper limit.
+   // Both speeds are entered as positive values; the down speed is negated here and again at the
+   // upper limit.
    fltSpeed = fltSpeedDown * -1;
  }
  
